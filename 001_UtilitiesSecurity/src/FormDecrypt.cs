@@ -6,7 +6,7 @@
  * button copies the key into a SecureString and walks lstFileNames in order. Files ending in .dat
  * are copied, decrypted, GZip-decompressed and their temporaries removed. .datx files are
  * decrypted to an XML wrapper whose metadata and Base64 payload are unpacked, BZip2-decompressed
- * and checked against a SHA-256 hash. Each file fails or succeeds on its own, and a summary
+ * and checked against a SHA-512 hash. Each file fails or succeeds on its own, and a summary
  * reports how many succeeded.
  */
 namespace Utilities.Security
@@ -672,7 +672,7 @@ namespace Utilities.Security
                                 string decompressMessage = string.Empty;
                                 // Writes the decompressed result to the stripped path, e.g.
                                 // 'report.csv' beside the input.
-                                unzipper.DecompressFile(tmpZipFile, unsecuredFileName_AND_Path, out decompressMessage);
+                                unzipper.DecompressFile(tmpZipFile, unsecuredFileName_AND_Path, ref decompressMessage);
                             }
 
                             //-- 10. Anzeige des Hash-Wertes
@@ -801,10 +801,10 @@ namespace Utilities.Security
 
                             //-- 8. Check computed filehash vs. hash received within XML
                             string computedHash = string.Empty;
-                            // Recomputes SHA-256 over the written file and compares it with HV by
+                            // Recomputes SHA-512 over the written file and compares it with HV by
                             // exact string equality, so any difference in case or format counts as
                             // a mismatch and fails the file.
-                            OSHash.OSComputeHashFromFile(finalfilename, OSHash.HashAlgorithm.SHA256, ref computedHash);
+                            OSHash.OSComputeHashFromFile(finalfilename, OSHash.HashAlgorithm.SHA2_512, ref computedHash);
 
                             if (!HV.Equals(computedHash))
                             {

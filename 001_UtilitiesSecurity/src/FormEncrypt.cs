@@ -21,6 +21,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using CompressDecompress;
 using EncryptDecrypt;
+using Hash;
 using Utilities.Security.FormsPrint;
 using Utilities.Security.Properties;
 

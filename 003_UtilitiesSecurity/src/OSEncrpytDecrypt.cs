@@ -97,7 +97,7 @@ namespace Utilities.Security
             GC.Collect(1, GCCollectionMode.Forced);
         }
 
-        public static void DecryptFileAES256(SecureString PWD, string sourceFile, string destFile)
+        public static bool DecryptFileAES256(SecureString PWD, string sourceFile, string destFile)
         {
             //throw if secure string is null
             if (PWD == null)
@@ -188,6 +188,7 @@ namespace Utilities.Security
             PWDstring = null;
             GC.Collect(2, GCCollectionMode.Forced);
             GC.Collect(1, GCCollectionMode.Forced);
+            return true;
         }
 
         private static void DecryptAES256Array(SecureString PWD, byte[] encryptedBytes, out byte[] decryptedBytes)
