@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Utilities.Security;
+using Utilities.Security.FormsPrint;
 using Xunit;
 
 namespace Tests
@@ -83,6 +84,24 @@ namespace Tests
             Assert.Empty(seen);
             for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length == 2); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(urls.OrderBy(u => u), File.ReadAllLines(log).OrderBy(u => u));
+        }
+    
+        [Fact]
+        public void PrinterDialogListsTheStandInAndTheReceiptUsesTheChosenPrinter()
+        {
+            var printer = new FormPrinter();
+            Ui.Click(printer, "btnPopulateInstalledPrinters_Click");
+            Ui.Get<ComboBox>(printer, "cboBoxDrucker").SelectedItem = "eCrypt-Beleg";
+            Assert.Equal("eCrypt-Beleg", Ui.Get<Label>(printer, "lblDefaultDevice").Text);
+
+            string used = null;
+            Ui.Run(() => new FormBelegDrucken("Beleg.datx", new System.Collections.Generic.List<string> { "Belegdatum: heute" }).Dispose(), f =>
+            {
+                var preview = f as PrintPreviewDialog;
+                if (preview != null) used = preview.Document.PrinterSettings.PrinterName;
+                return false;
+            });
+            Assert.Equal("eCrypt-Beleg", used);
         }
     }
 }
