@@ -26,8 +26,8 @@ namespace Utilities.Security
                 "Geben Sie die bei der Webeingabe verwendete iTAN (5 Ziffern) und den Schlüssel (8 Zeichen) ein. " +
                 "Der errechnete Hashwert wird angezeigt und in die Zwischenablage kopiert, damit Sie ihn in die Webanwendung übertragen können." + nl + nl +
                 "Menü" + nl +
-                "Datei - Beenden schließt das Programm. Unter Extras rufen Sie das Energiedaten-Portal und das Energiemonitoring-Portal im Standard-Webbrowser auf " +
-                "und wählen im Drucker-Dialog den Drucker für die Belege. Hilfe - Info über zeigt Version und Hersteller des Programms.";
+                "Datei - Beenden schließt das Programm. Unter Extras rufen Sie das Energiedaten-Portal und das Monitoring-Portal (Energie-Daten) im Standard-Webbrowser auf " +
+                "und wählen im Drucker-Dialog den Drucker für die Belege. Info - Info über zeigt Version und Hersteller des Programms.";
         }
 
         private void InitializeComponent()
