@@ -46,7 +46,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HashDialogOpensKeyAfterFiveDigitsAndButtonAfterEightCharacters()
+        public void HashDialogOpensKeyAfterFiveDigitsAndHashesITANAndKey()
         {
             var form = new FormHash();
             TextBox iTAN = Ui.Get<TextBox>(form, "txtBoxiTAN"), key = Ui.Get<TextBox>(form, "txtBoxPWD");
@@ -65,6 +65,12 @@ namespace Tests
             Assert.Contains(seen, s => s.Contains("exakt 5 Ziffern"));
             Assert.Equal(string.Empty, iTAN.Text);
             Assert.False(key.Enabled);
+
+            iTAN.Text = "12345";
+            key.Text = "K7M2QX9P";
+            Ui.Click(form, "btnHash_Click");
+            Assert.Equal("2E2695966CD7EA4DEAD4F6E7785D39E7F3BDCC07BEB3685179967814F9808FF8", Ui.Get<TextBox>(form, "txtBoxHash").Text);
+            Assert.True(iTAN.ReadOnly && key.ReadOnly);
         }
 
         [Fact]
