@@ -34,14 +34,7 @@ namespace System.Security.Cryptography
 
         private static void Transform(byte[] userData, ICryptoTransform transform)
         {
-            if (userData == null)
-            {
-                throw new ArgumentNullException(nameof(userData));
-            }
-            if (userData.Length % 16 != 0)
-            {
-                throw new CryptographicException("Die Länge der Daten muss ein Vielfaches von 16 Bytes sein.");
-            }
+            // Without padding, the transform itself refuses a length that is not a multiple of 16.
             using (transform)
             {
                 byte[] result = transform.TransformFinalBlock(userData, 0, userData.Length);
