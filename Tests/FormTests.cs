@@ -81,11 +81,11 @@ namespace Tests
             var form = new FormMain(240);
             string[] urls = { Ui.Get<string>(form, "urlEnergiedatenPortal"), Ui.Get<string>(form, "urlEnergieMonitoringPortal") };
 
-            var seen = Ui.Run(() =>
-            {
-                Ui.Click(form, "toolStripMenuItemEDPAufrufen_Click");
-                Ui.Click(form, "toolStripMenuItemEMPAufrufen_Click");
-            });
+            // The second portal is opened once the first URL is logged, so the two browsers do not
+            // append to the log at the same time.
+            var seen = Ui.Run(() => Ui.Click(form, "toolStripMenuItemEDPAufrufen_Click"));
+            for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+            seen.AddRange(Ui.Run(() => Ui.Click(form, "toolStripMenuItemEMPAufrufen_Click")));
 
             Assert.Empty(seen);
             for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length == 2); i++) System.Threading.Thread.Sleep(100);
