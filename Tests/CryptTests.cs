@@ -39,7 +39,11 @@ namespace Tests
         /// <summary>Selects files in the encrypt dialog and encrypts them with key.</summary>
         private List<string> Encrypt(bool isDATXEnabled, string key, params string[] files)
         {
-            var form = new FormEncrypt(isDATXEnabled, 240);
+            return Encrypt(new FormEncrypt(isDATXEnabled, 240), key, files);
+        }
+
+        private List<string> Encrypt(FormEncrypt form, string key, params string[] files)
+        {
             var seen = Ui.Run(() => Ui.Click(form, "btnOpen_Click"), Ui.Choose(form, files));
             seen.AddRange(Ui.Run(() => Ui.Click(form, "btnEncrypt_Click"), f =>
             {
@@ -54,7 +58,11 @@ namespace Tests
         /// <summary>Selects files in the decrypt dialog and decrypts them with key.</summary>
         private List<string> Decrypt(string key, params string[] files)
         {
-            var form = new FormDecrypt(true, 240);
+            return Decrypt(new FormDecrypt(true, 240), key, files);
+        }
+
+        private List<string> Decrypt(FormDecrypt form, string key, params string[] files)
+        {
             var seen = Ui.Run(() => Ui.Click(form, "btnOpen_Click"), Ui.Choose(form, files));
             Ui.Get<TextBox>(form, "txtBoxKEY").Text = key;
             seen.AddRange(Ui.Run(() => Ui.Click(form, "btnDecrypt_Click")));
@@ -66,20 +74,23 @@ namespace Tests
         {
             byte[] text = System.Text.Encoding.UTF8.GetBytes("Zählerstände Januar;4711\n");
             byte[] binary = Enumerable.Range(0, 70000).Select(i => (byte)(i * 7)).ToArray();
-            string[] originals = { NewFile("Zaehler.csv", text), NewFile("Bericht.pdf", binary) };
+            string[] originals = { NewFile("Zaehler.csv", text), NewFile("Bericht.pdf", binary), NewFile("Notiz.xml", text) };
 
             var seen = Encrypt(true, KEY, originals);
-            Assert.Contains(seen, s => s.Contains("Es wurden 2 Dateien verschlüsselt."));
+            Assert.Contains(seen, s => s.Contains("Es wurden 3 Dateien verschlüsselt."));
+            // An .xml file whose encrypted file is named after it, like the original.
+            File.Move(Directory.GetFiles(dir, "*.xml.datx").Single(), Path.Combine(dir, "Notiz.xml.datx"));
             string[] encrypted = Directory.GetFiles(dir, "*.datx");
-            Assert.Equal(2, encrypted.Length);
+            Assert.Equal(3, encrypted.Length);
             Assert.Empty(Directory.GetFiles(dir).Except(encrypted).Except(originals));
             foreach (string original in originals) File.Move(original, original + ".alt");
 
             seen = Decrypt(KEY, encrypted);
-            Assert.Contains(seen, s => s.StartsWith("Mehrfach-Dateientschlüsselung: 2 von 2 Dateien entschlüsselt"));
+            Assert.Contains(seen, s => s.StartsWith("Mehrfach-Dateientschlüsselung: 3 von 3 Dateien entschlüsselt"));
             Assert.Equal(text, File.ReadAllBytes(originals[0]));
             Assert.Equal(binary, File.ReadAllBytes(originals[1]));
-            Assert.Empty(Directory.GetFiles(dir, "*.xml").Concat(Directory.GetFiles(dir, "*.bzip2")));
+            Assert.Equal(text, File.ReadAllBytes(originals[2]));
+            Assert.Empty(Directory.GetFiles(dir, "*.datx.xml").Concat(Directory.GetFiles(dir, "*.bzip2")));
         }
 
         [Fact]
@@ -91,8 +102,17 @@ namespace Tests
             Encrypt(false, KEY, original);
             string encrypted = Directory.GetFiles(dir, "*.txt.dat").Single();
             Assert.Empty(Directory.GetFiles(dir, "*.gz").Concat(Directory.GetFiles(dir, "*.bak")));
+            File.Delete(original);
 
-            var seen = Decrypt(KEY, encrypted);
+            // The dialog of the .dat mode offers .dat files; a wrong key is reported and leaves no copies.
+            var form = new FormDecrypt(false, 240);
+            Assert.Equal("Verschlüsselte Dateien (*.dat)|*.dat", Ui.Get<OpenFileDialog>(form, "openFileDialog").Filter);
+            var seen = Decrypt(form, "Ab3$efG8", encrypted);
+            Assert.Contains(seen, s => s.Contains("konnte nicht entschlüsselt werden"));
+            Assert.Contains(seen, s => s.Contains("Es wurde keine Datei entschlüsselt!"));
+            Assert.Equal(new[] { encrypted }, Directory.GetFiles(dir));
+
+            seen = Decrypt(form, KEY, encrypted);
             Assert.Contains(seen, s => s.Contains("Die ausgewählte Datei wurde entschlüsselt."));
             Assert.Equal(content, File.ReadAllBytes(encrypted.Substring(0, encrypted.Length - ".dat".Length)));
         }
@@ -115,6 +135,8 @@ namespace Tests
             foreach (char c in KEY) key.AppendChar(c);
             string xml = Path.Combine(dir, "envelope.xml");
             Assert.True(OSEncrpytDecrypt.DecryptFileAES256(key, encrypted, xml));
+            string good = Path.Combine(dir, "Alpha.txt.datx");
+            File.Copy(encrypted, good);
             XDocument envelope = XDocument.Load(xml);
             envelope.Root.Element("FI").Element("HV").Value = new string('0', 128);
             envelope.Save(xml);
@@ -124,6 +146,36 @@ namespace Tests
             seen = Decrypt(KEY, encrypted);
             Assert.Contains(seen, s => s.Contains("konnte nicht entschlüsselt werden"));
             Assert.Contains(seen, s => s.Contains("Es wurde keine Datei entschlüsselt!"));
+            Assert.False(File.Exists(original));
+            Assert.Empty(Directory.GetFiles(dir, "*.bzip2"));
+
+            // The failing file chosen before the good one, whose shown name sorts first: only the good one is ticked.
+            string tampered = Path.Combine(dir, "Zeta.txt.datx");
+            File.Move(encrypted, tampered);
+            var form = new FormDecrypt(true, 240);
+            seen = Decrypt(form, KEY, tampered, good);
+            Assert.Contains(seen, s => s.Contains("Die ausgewählte Datei wurde entschlüsselt."));
+            Assert.Equal(new[] { "Alpha.txt" }, Ui.Get<CheckedListBox>(form, "checkedListBoxOutput").CheckedItems.Cast<string>());
+        }
+
+        [Fact]
+        public void EncryptionThatFailsIsReportedAndLeavesNoCopies()
+        {
+            string original = NewFile("Liste.txt", new byte[] { 1, 2, 3 });
+            var form = new FormEncrypt(true, 240);
+            // Just before the encryption a folder takes the place of the encrypted file, so writing it fails.
+            Ui.Get<StatusBar>(form, "statusBar1").TextChanged += (sender, e) =>
+            {
+                if (((Control)sender).Text != "Status: Datei wird verschlüsselt...") return;
+                Directory.CreateDirectory(Path.ChangeExtension(Directory.GetFiles(dir, "*.xml").Single(), ".txt.datx"));
+            };
+
+            var seen = Encrypt(form, KEY, original);
+            Assert.Contains(seen, s => s.Contains("konnte nicht verschlüsselt werden"));
+            Assert.Contains(seen, s => s.Contains("Es wurden 0 Dateien verschlüsselt."));
+            Assert.DoesNotContain(seen, s => s.Contains("Die ausgewählte Datei wurde verschlüsselt"));
+            Assert.Equal(new[] { original }, Directory.GetFiles(dir));
+            Assert.True(Ui.Get<Button>(form, "btnOpen").Enabled);
         }
 
         [Fact]

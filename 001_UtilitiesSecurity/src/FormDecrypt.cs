@@ -36,7 +36,7 @@ namespace Utilities.Security
     {
         #region Members
         /// <summary>
-        /// Chooses the dialog filter (.datx and .dat when true, .datx only when false) and the
+        /// Chooses the dialog filter (.datx and .dat when true, .dat only when false) and the
         /// suffix rule in btnDecrypt_Click (.datx or .dat when true, .dat only when false).
         /// </summary>
         private bool _isDATXEnabled = false;
@@ -82,9 +82,9 @@ namespace Utilities.Security
             this.openFileDialog.RestoreDirectory = true;
             this.openFileDialog.Title = "Entschlüsselung - Dateiauswahl";
             this.openFileDialog.ValidateNames = true;
-            // Replaces the designer's .dat filter; the branch below widens it when .dat input is
+            // Replaces the designer's .dat filter; the branch below widens it when .datx input is
             // enabled.
-            this.openFileDialog.Filter = "Verschlüsselte Dateien (*.datx)|*.datx";
+            this.openFileDialog.Filter = "Verschlüsselte Dateien (*.dat)|*.dat";
             if (this._isDATXEnabled)
             {
                 this.openFileDialog.Filter = "Verschlüsselte Dateien (*.datx)|*.datx|Verschlüsselte Dateien (*.dat)|*.dat";
@@ -387,7 +387,7 @@ namespace Utilities.Security
             this.checkedListBoxOutput.Location = new System.Drawing.Point(8, 340);
             this.checkedListBoxOutput.Name = "checkedListBoxOutput";
             this.checkedListBoxOutput.Size = new System.Drawing.Size(600, 61);
-            this.checkedListBoxOutput.Sorted = true;
+            this.checkedListBoxOutput.Sorted = false;
             this.checkedListBoxOutput.TabIndex = 27;
             this.checkedListBoxOutput.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxOutput_ItemCheck);
             this.checkedListBoxOutput.SelectedIndexChanged += new System.EventHandler(this.checkedListBoxOutput_SelectedIndexChanged);
@@ -443,6 +443,7 @@ namespace Utilities.Security
             this.checkedListBoxOutput.Items.Clear();
             this.checkedListBoxOutput.Update();
             this.lstFileNames.Clear();
+            this.btnDecrypt.Enabled = false;
 
             this.lblBerechneterHashwert.Text = String.Empty;
             this.lblBerechneterHashwert.Update();
@@ -537,6 +538,9 @@ namespace Utilities.Security
                 }
                 else
                 {
+                    // A rejected name locks decryption again and reopens step one.
+                    this.btnDecrypt.Enabled = false;
+                    this.btnFileOpen.Enabled = true;
                     MessageBox.Show(
                         "Diese Programmversion kann nur Dateien entschlüsseln," + nl +
                         "die mit »SelretorEncrypt2007« oder »eCrypt« verschlüsselt wurden!",
@@ -620,6 +624,9 @@ namespace Utilities.Security
                 #region //-- Nested Infra-Structure Supporting Functions
                 /* Entschlüsselung */
                 string strTemporaryPath = string.Empty;
+                // Temporaries of a .dat file, removed by the catch below when decryption fails.
+                string tmpDecrypted = string.Empty;
+                string tmpZipFile = string.Empty;
                 #endregion
 
                 try
@@ -655,13 +662,13 @@ namespace Utilities.Security
                     if (fileName.ToLower().EndsWith(".dat"))
                     {
                         //-- 7. Kopieren der Datei
-                        string tmpDecrypted = unsecuredFileName_AND_Path + ".comp";
+                        tmpDecrypted = unsecuredFileName_AND_Path + ".comp";
                         // Works on a copy so the selected file stays untouched; overwrite is true,
                         // so a .comp left from an earlier run is replaced.
                         System.IO.File.Copy(fileName, tmpDecrypted, true);
 
                         //-- Temporäre Zip-Datei nach Entschlüsseung
-                        string tmpZipFile = unsecuredFileName_AND_Path + ".zip";
+                        tmpZipFile = unsecuredFileName_AND_Path + ".zip";
 
                         //-- 8. Entschlüsselung der Datei (mindestens: Phase 1 - Entschlüsseln)
                         if (OSEncrpytDecrypt.DecryptFileAES256(this.secureString, tmpDecrypted, tmpZipFile))
@@ -673,13 +680,18 @@ namespace Utilities.Security
                                 // Writes the decompressed result to the stripped path, e.g.
                                 // 'report.csv' beside the input.
                                 unzipper.DecompressFile(tmpZipFile, unsecuredFileName_AND_Path, ref decompressMessage);
+                                // The helper reports a failure only in its message, e.g. when a wrong
+                                // key decrypted to data that is no GZip stream.
+                                if (!string.IsNullOrEmpty(decompressMessage))
+                                {
+                                    throw new IOException(decompressMessage);
+                                }
                             }
 
                             //-- 10. Anzeige des Hash-Wertes
                             string recalculatedHash = string.Empty;
-                            // Computes the MD5 of fileName, the selected input file, and shows it
-                            // in the hash label.
-                            OSHash.OSComputeHashFromFile(fileName, OSHash.HashAlgorithm.MD5, ref recalculatedHash);
+                            // Computes the MD5 of the decrypted file and shows it in the hash label.
+                            OSHash.OSComputeHashFromFile(unsecuredFileName_AND_Path, OSHash.HashAlgorithm.MD5, ref recalculatedHash);
                             this.lblBerechneterHashwert.Text = recalculatedHash;
 
                             //-- 11. Aufräumen - Löschen zunächst der Zip-Datei.
@@ -687,8 +699,9 @@ namespace Utilities.Security
                             //-- 12. komprimierte Datei
                             if (System.IO.File.Exists(tmpZipFile))
                             {
-                                // The .zip and .comp temporaries are removed only in this success
-                                // branch, and iSuccess is counted after both deletions.
+                                // The .zip and .comp temporaries are removed here on success (the
+                                // outer catch removes them on failure), and iSuccess is counted after
+                                // both deletions.
                                 System.IO.File.Delete(tmpZipFile);
                             }
 
@@ -709,13 +722,13 @@ namespace Utilities.Security
                             //-- 1. Decrypt to temporary disk location
                             strTemporaryPath = System.IO.Path.Combine(workDir, fileName);
 
-                            //-- 2. Remove Dots from Filename
+                            //-- 2. Take the whole Filename
                             string temporaryName = System.IO.Path.GetFileName(strTemporaryPath);
                             // Combine returns fileName unchanged because dialog paths are
-                            // absolute; the name is then cut at its first dot, so
-                            // 'report.csv.datx' yields the temporary 'report.xml' in the same
-                            // folder.
-                            strTemporaryPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strTemporaryPath), temporaryName.Substring(0, temporaryName.IndexOf('.')));
+                            // absolute; the whole name is kept, so 'report.csv.datx' yields the
+                            // temporary 'report.csv.datx.xml' in the same folder, which is never the
+                            // name of the decrypted file.
+                            strTemporaryPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strTemporaryPath), temporaryName);
 
                             //-- 3. Create XML filename
                             strTemporaryPath = String.Format("{0}.xml", strTemporaryPath);
@@ -808,6 +821,9 @@ namespace Utilities.Security
 
                             if (!HV.Equals(computedHash))
                             {
+                                // The unverified output and the compressed intermediate are removed.
+                                System.IO.File.Delete(finalfilename);
+                                System.IO.File.Delete(dataFile);
                                 throw new Exception(string.Format("Hashwerte nicht identisch bei {0}", dataFile));
                             }
                             //-- </ END DECRYPT >--//
@@ -887,6 +903,15 @@ namespace Utilities.Security
                 catch (Exception ecryptedException)
                 {
                     string msg = ecryptedException.Message;
+
+                    // Removes what a failed .dat file left behind; both names stay empty for .datx.
+                    foreach (string tmpFile in new[] { tmpDecrypted, tmpZipFile })
+                    {
+                        if (System.IO.File.Exists(tmpFile))
+                        {
+                            System.IO.File.Delete(tmpFile);
+                        }
+                    }
 
                     // Cursor zurücksetzen
                     this.Cursor = System.Windows.Forms.Cursors.Default;

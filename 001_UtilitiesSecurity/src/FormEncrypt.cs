@@ -931,6 +931,8 @@ namespace Utilities.Security
                                                     Resources.VerschluesselungKompressionsfehler,
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error);
+                                    File.Delete(sCloneInputFile);
+                                    File.Delete(sCompInputFile);
                                     continue;
                                 }
                             }
@@ -958,7 +960,24 @@ namespace Utilities.Security
                         //
                         // Benutze den Wert aus der Passworteingabe und verschlüssle die Datei; Algorithmus ist AES256.
                         //
-                        OSEncrpytDecrypt.EncryptFileAES256(pwSecureString, sCompInputFile, sEncInputFile);
+                        // A failure (e.g. the folder is not writable or the disk is full) skips
+                        // this file like the steps above, after its temporary files are removed.
+                        try
+                        {
+                            OSEncrpytDecrypt.EncryptFileAES256(pwSecureString, sCompInputFile, sEncInputFile);
+                        }
+                        catch (Exception exEncrypt)
+                        {
+                            File.Delete(sCompInputFile);
+                            File.Delete(sCloneInputFile);
+                            this.Cursor = Cursors.Default;
+                            System.Windows.Forms.Application.DoEvents();
+                            MessageBox.Show(string.Format(Resources.btnEncrypt_Click_12, sInputFile, exEncrypt.Message),
+                                            Resources.VerschluesselungEinAusgabefehler,
+                                            MessageBoxButtons.OK,
+                                            MessageBoxIcon.Error);
+                            continue;
+                        }
 
                         // Remembers the last encrypted path; it is only shown in the closing
                         // message when a single file was selected.
@@ -1044,6 +1063,7 @@ namespace Utilities.Security
 
                         body.Add(Resources.DruckBelegVerschluesselteDatei);
                         string relEncPath = this.DoCompactStringPathEllipsis(sEncInputFile, lenght2CompactString, fBodyText);
+                        fBodyText.Dispose();
                         body.Add(relEncPath);
                         body.Add(nl);
                         // The receipt's closing text is formatted with the extension that matches
@@ -1116,9 +1136,9 @@ namespace Utilities.Security
             // 00:01:05,250; whole days are not part of this format.
             string tsFormated = tsTimeElapsed.ToString(@"hh\:mm\:ss\,fff");
 
-            // With several files, the summary reports the success count and returns; the
-            // single-file message below names the encrypted file instead.
-            if (lstFileNames.Count > 1)
+            // With several files, or a single one that was skipped, the summary reports the
+            // success count and returns; the single-file message below names the encrypted file.
+            if (lstFileNames.Count > 1 || iRunCounter == 0)
             {
                 statusBar1.Text = string.Format(Resources._0von1DateienVerschluesseltIn2, iRunCounter, lstFileNames.Count, tsFormated);
                 System.Windows.Forms.Application.DoEvents();

@@ -297,6 +297,12 @@ namespace Utilities.Security.Properties {
             }
         }
         
+        internal static string btnEncrypt_Click_12 {
+            get {
+                return ResourceManager.GetString("btnEncrypt_Click_12", resourceCulture);
+            }
+        }
+        
         internal static string btnEncrypt_Click_2 {
             get {
                 return ResourceManager.GetString("btnEncrypt_Click_2", resourceCulture);
