@@ -130,9 +130,9 @@ namespace Utilities.Security
             if (txtBoxiTAN.Text.Length == 5)
             {
                 int i = -1;
-                // TryParse serves only as a validity check; the parsed value in i is not used
-                // afterwards.
-                if (!int.TryParse(txtBoxiTAN.Text, out i))
+                // TryParse serves only as a validity check; NumberStyles.None admits digits only, no
+                // sign or space. The parsed value in i is not used afterwards.
+                if (!int.TryParse(txtBoxiTAN.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out i))
                 {
                     string s1 = "In dieses Feld müssen exakt 5 Ziffern eingetragen werden.";
                     MessageBox.Show(s1, "Eingabevorprüfung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -194,6 +194,18 @@ namespace Utilities.Security
                 return;
             }
 
+            // Each key character must fit into one byte of the buffer below (e.g. no euro sign).
+            foreach (char zeichen in txtBoxPWD.Text)
+            {
+                if (zeichen > 255)
+                {
+                    string s1 = string.Format("Das Zeichen »{0}« ist im Schlüssel nicht zulässig!", zeichen);
+                    MessageBox.Show(s1, "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtBoxPWD.Text = string.Empty;
+                    return;
+                }
+            }
+
             // The button is turned off before the calculation and is not re-enabled here, because
             // the inputs become read-only below.
             btnHash.Enabled = false;
@@ -208,8 +220,8 @@ namespace Utilities.Security
 
                 foreach (char zeichen in txtBoxiTAN.Text)
                 {
-                    // Convert.ToByte takes each character's UTF-16 code and throws
-                    // OverflowException above 255; for example, "12345" fills bytes 0 to 4 with 49
+                    // Convert.ToByte takes each character's UTF-16 code, which the checks above
+                    // keep at 255 or below; for example, "12345" fills bytes 0 to 4 with 49
                     // to 53.
                     keyBytes[cnt4KeyBytes++] = Convert.ToByte(zeichen);
                 }
@@ -255,7 +267,9 @@ namespace Utilities.Security
         private void txtBoxPWD_MouseClick(object sender, MouseEventArgs e)
         {
             // Any click empties the key box, removing the placeholder or a partly typed key, and
-            // the TextChanged handler then disables the button.
+            // the TextChanged handler then disables the button; a key locked after the
+            // calculation stays.
+            if (txtBoxPWD.ReadOnly) return;
             txtBoxPWD.Text = string.Empty;
             txtBoxPWD.Update();
         }
@@ -269,6 +283,7 @@ namespace Utilities.Security
         private void txtBoxPWD_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Clears the box the same way a single click does.
+            if (txtBoxPWD.ReadOnly) return;
             txtBoxPWD.Text = string.Empty;
             txtBoxPWD.Update();
         }

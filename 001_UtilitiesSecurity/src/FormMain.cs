@@ -183,15 +183,16 @@ namespace Utilities.Security
                     browserPath = (browserKey.GetValue(null) as string).ToLower().Replace("\"", "");
                     // Drops any arguments after the executable: "\"C:\\B\\b.exe\" -- \"%1\""
                     // becomes "c:\\b\\b.exe -- %1" above and is cut to "c:\\b\\b.exe" at the last
-                    // ".exe" plus its 4 characters.
-                    if (!browserPath.EndsWith("exe")) browserPath = browserPath.Substring(0, browserPath.LastIndexOf(".exe") + 4);
+                    // ".exe" plus its 4 characters; a command without ".exe" stays whole.
+                    if (!browserPath.EndsWith("exe") && browserPath.Contains(".exe")) browserPath = browserPath.Substring(0, browserPath.LastIndexOf(".exe") + 4);
                     browserKey.Close();
                 }
             }
             catch
             {
                 // Any failure in the lookup or the parsing gives the same empty result that the
-                // callers treat as "no browser found".
+                // callers treat as "no browser found"; the key is released first.
+                if (browserKey != null) browserKey.Close();
                 return String.Empty;
             }
             return browserPath;

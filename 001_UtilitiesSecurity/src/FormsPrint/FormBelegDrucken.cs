@@ -53,7 +53,9 @@ namespace Utilities.Security.FormsPrint
 
         public void DoPrint(string Dateiname)
         {
-            // Replaces the designer-created document and dialog with ones configured here.
+            // Replaces the designer-created document and dialog with ones configured here; the
+            // replaced ones are disposed, the new ones are disposed with this form.
+            printDocument.Dispose();
             printDocument = new System.Drawing.Printing.PrintDocument();
             string strDrucker = string.Empty;
 
@@ -80,6 +82,7 @@ namespace Utilities.Security.FormsPrint
             printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.aPD_PrintPage);
             printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.aPD_BeginPrint);
 
+            printPreviewDialog.Dispose();
             printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
             printPreviewDialog.Document = printDocument;
             printPreviewDialog.Width = 860;
@@ -121,6 +124,7 @@ namespace Utilities.Security.FormsPrint
 
             System.Drawing.Image Logo = Properties.Resources.bna_c_m20;
             e.Graphics.DrawImage(Logo, LeftLogo, TopLogo);
+            Logo.Dispose();
 
             #endregion
 
@@ -142,6 +146,7 @@ namespace Utilities.Security.FormsPrint
 
             #endregion
 
+            PrintFont.Dispose();
             PrintFont = new Font("Arial", 11);
             fontHeight = PrintFont.GetHeight(e.Graphics);
                         
@@ -165,6 +170,7 @@ namespace Utilities.Security.FormsPrint
             // and header.
             if (iOffset < _lstData.Count)
                 e.HasMorePages = true;
+            PrintFont.Dispose();
         }
 
         private System.ComponentModel.IContainer components = null;
@@ -178,6 +184,11 @@ namespace Utilities.Security.FormsPrint
         {
             if (disposing && null != components)
                 components.Dispose();
+            if (disposing)
+            {
+                printPreviewDialog.Dispose();
+                printDocument.Dispose();
+            }
 
             base.Dispose(disposing);
         }

@@ -47,21 +47,24 @@ namespace Utilities.Security.FormsPrint
             // Ermittle den Standard-Drucker:
             try
             {
-                ManagementObjectSearcher printers = new ManagementObjectSearcher("SELECT DeviceId FROM Win32_Printer Where Default = TRUE");
-                string szDefaultPrinterName = string.Empty;
-                // If WMI reports no default printer, this loop never runs and the label keeps its
-                // previous text.
-                foreach (ManagementObject printer in printers.Get())
+                using (ManagementObjectSearcher printers = new ManagementObjectSearcher("SELECT DeviceId FROM Win32_Printer Where Default = TRUE"))
+                using (ManagementObjectCollection printerCollection = printers.Get())
                 {
-                    foreach (PropertyData p in printer.Properties)
+                    string szDefaultPrinterName = string.Empty;
+                    // If WMI reports no default printer, this loop never runs and the label keeps its
+                    // previous text.
+                    foreach (ManagementObject printer in printerCollection)
                     {
-                        if (p.Name != null && p.Name.ToLower() == "deviceid")
+                        foreach (PropertyData p in printer.Properties)
                         {
-                            // A null DeviceId stores an empty string under the key while the label
-                            // shows "(unbekannt)".
-                            szDefaultPrinterName = (p.Value != null) ? p.Value.ToString() : string.Empty;
-                            lblDefaultDeviceId.Text = string.IsNullOrEmpty(szDefaultPrinterName)?"(unbekannt)" : szDefaultPrinterName;
-                            AppDomain.CurrentDomain.SetData(@"SelectedPrinter",szDefaultPrinterName);
+                            if (p.Name != null && p.Name.ToLower() == "deviceid")
+                            {
+                                // A null DeviceId stores an empty string under the key while the label
+                                // shows "(unbekannt)".
+                                szDefaultPrinterName = (p.Value != null) ? p.Value.ToString() : string.Empty;
+                                lblDefaultDeviceId.Text = string.IsNullOrEmpty(szDefaultPrinterName)?"(unbekannt)" : szDefaultPrinterName;
+                                AppDomain.CurrentDomain.SetData(@"SelectedPrinter",szDefaultPrinterName);
+                            }
                         }
                     }
                 }
