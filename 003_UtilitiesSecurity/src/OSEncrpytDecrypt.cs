@@ -167,6 +167,19 @@ namespace Utilities.Security
             }
             finally
             {
+                if (cryptoStream != null)
+                {
+                    // Disposed first, while the destination stream is still open. After a failure
+                    // its flush of the incomplete last block throws too, which must not hide the
+                    // exception that ended the decryption.
+                    try
+                    {
+                        cryptoStream.Dispose();
+                    }
+                    catch (CryptographicException)
+                    {
+                    }
+                }
                 if (sourceStream != null)
                 {
                     sourceStream.Dispose();
@@ -174,10 +187,6 @@ namespace Utilities.Security
                 if (destinationStream != null)
                 {
                     destinationStream.Dispose();
-                }
-                if (cryptoStream != null)
-                {
-                    cryptoStream.Dispose();
                 }
             }
 
