@@ -608,7 +608,7 @@ namespace Utilities.Security
                 // Start at DateTime.MinValue and are overwritten from FileInfo once the file opens
                 // successfully.
                 DateTime dCreated_UTC      = System.DateTime.MinValue;
-                DateTime dLastAccessed_UTC = System.DateTime.MinValue;
+                DateTime dLastWrite_UTC = System.DateTime.MinValue;
                 string   exMessageRead     = string.Empty;
 
                 // Each catch only records the message. The more specific IOException subclasses
@@ -617,19 +617,17 @@ namespace Utilities.Security
                 try
                 {
                     // Access the file to attempt to read it, this will throw an exception if it cannot be opened
-                    using (FileStream input = File.OpenRead(sInputFile))
+                    using (File.OpenRead(sInputFile))
                     {
-                        bool bRead = input.CanRead;
                     }
 
                     // Read size and timestamps of the file
                     FileInfo fileInfo = new FileInfo(sInputFile);
 
-                    // The value named for last access actually holds the last-write time, and it
-                    // is written to the OLWDT element.
+                    // The last-write time is written to the OLWDT element.
                     fileSize = fileInfo.Length;
                     dCreated_UTC = fileInfo.CreationTimeUtc;
-                    dLastAccessed_UTC = fileInfo.LastWriteTimeUtc;
+                    dLastWrite_UTC = fileInfo.LastWriteTimeUtc;
                 }
                 catch (DirectoryNotFoundException exDirNoFound)
                 {
@@ -719,7 +717,6 @@ namespace Utilities.Security
                             inStream.Flush(true);//totaler Datenabgleich
                         }
 
-                        FileInfo fiCheckCloneFile = new FileInfo(sCloneInputFile);
                         // Clears attributes such as read-only on the backup, so the later deletes
                         // of the temporary files are not blocked by them.
                         File.SetAttributes(sCloneInputFile, FileAttributes.Normal);
@@ -887,16 +884,16 @@ namespace Utilities.Security
                             // hash algorithm name (HA), the hash (HV), the original and compressed
                             // sizes (OFS, ZFS), and the creation and last-write UTC times (OCRDT,
                             // OLWDT). PL with the payload follows it under ROOT.
-                            XElement interim = new XElement("FI",
+                            XElement fileInfoElement = new XElement("FI",
                                                 new XElement("FN", sInputPathEncoded),
                                                 new XElement("HA", _isDATXEnabled ? "SHA512" : "MD5"),
                                                 new XElement("HV", sHashValue),
                                                 new XElement("OFS", fileSize),
                                                 new XElement("ZFS", compressedFileSize),
                                                 new XElement("OCRDT", dCreated_UTC), //original Erstelldatum
-                                                new XElement("OLWDT", dLastAccessed_UTC)//letzte Änderung
+                                                new XElement("OLWDT", dLastWrite_UTC)//letzte Änderung
                                                );
-                            XElement output = new XElement("ROOT", interim);
+                            XElement output = new XElement("ROOT", fileInfoElement);
                             output.Add(new XElement("PL", sCompFileContentB64));
 
                             XDocument document = new XDocument(declaration, xComment, output);
@@ -1006,12 +1003,12 @@ namespace Utilities.Security
                         string[] dirHierarchy = sInputFile.Split('\\');
                         // Receipt lines are shortened to 600 pixels measured in 10-point Arial,
                         // the font created for the receipt body.
-                        int lenght2CompactString = 600;
+                        int length2CompactString = 600;
                         Font fBodyText = new Font("Arial", 10.0f);
                         List<string> body = new List<string>();
                         body.Add(string.Format("Belegdatum: {0}", DateTime.Now.ToString()));
                         body.Add(nl);
-                        body.Add(string.Format("Quelldatei: {0}", this.DoCompactStringPathEllipsis(sInputFile, lenght2CompactString, fBodyText)));
+                        body.Add(string.Format("Quelldatei: {0}", this.DoCompactStringPathEllipsis(sInputFile, length2CompactString, fBodyText)));
 
                         if (dirHierarchy.Length > 0)
                         {
@@ -1041,7 +1038,7 @@ namespace Utilities.Security
                         if (sHashValue.Length > 90)
                         {
                             int iHashLen = sHashValue.Length;
-                            int iNum = (int)Math.Floor((double)iHashLen / (double)90);
+                            int iNum = iHashLen / 90;
                             int iRest = iHashLen % 90;
 
                             int i = 0;
@@ -1062,7 +1059,7 @@ namespace Utilities.Security
 
 
                         body.Add(Resources.DruckBelegVerschluesselteDatei);
-                        string relEncPath = this.DoCompactStringPathEllipsis(sEncInputFile, lenght2CompactString, fBodyText);
+                        string relEncPath = this.DoCompactStringPathEllipsis(sEncInputFile, length2CompactString, fBodyText);
                         fBodyText.Dispose();
                         body.Add(relEncPath);
                         body.Add(nl);
