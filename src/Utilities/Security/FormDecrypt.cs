@@ -597,8 +597,7 @@ namespace Utilities.Security
             // receive instead of the text.
             for (int n = 0; n < KEY.Length; n++)
             {
-                char c = KEY[n];
-                this.secureString.AppendChar(c);
+                this.secureString.AppendChar(KEY[n]);
             }
             // Read-only from here on; appending again would throw, which is why each run starts
             // with a new instance.
@@ -766,8 +765,8 @@ namespace Utilities.Security
                             string actFileName = Path.GetFileName(Encoding.UTF8.GetString(FN_B64, 0, FN_B64.Length));
                             // Both dates are parsed with the current culture; a value it cannot
                             // read throws and fails this file.
-                            DateTime cre8d = DateTime.Parse(strCreateDate);
-                            DateTime lastmod = DateTime.Parse(strModifyDate);
+                            DateTime createDate = DateTime.Parse(strCreateDate);
+                            DateTime modifyDate = DateTime.Parse(strModifyDate);
 
                             // Read file as base64 string
                             var base64xBinary = Convert.FromBase64String(xbase64file.Value);
@@ -900,10 +899,8 @@ namespace Utilities.Security
                     System.Windows.Forms.Application.DoEvents();
                 }               
                 #region Exception Handling
-                catch (Exception ecryptedException)
+                catch (Exception)
                 {
-                    string msg = ecryptedException.Message;
-
                     // Removes what a failed .dat file left behind; both names stay empty for .datx.
                     foreach (string tmpFile in new[] { tmpDecrypted, tmpZipFile })
                     {
