@@ -111,10 +111,7 @@ namespace Utilities.Security
             // lines and handlers touch; the title it sets is replaced just below.
             InitializeComponent();
 
-            string s1 = "eCrypt Hashwert-Berechnung";
-            string s2 = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string s = string.Format("{0} (Version: {1})", s1, s2);
-            Text = s;
+            Text = string.Format("{0} (Version: {1})", "eCrypt Hashwert-Berechnung", Assembly.GetExecutingAssembly().GetName().Version);
 
             // Empties the clipboard when the dialog opens; the calculate handler and the hash
             // box's click handlers are what put a value there later.
@@ -123,19 +120,17 @@ namespace Utilities.Security
 
 
         /* Deactivate PWD until 5 numbers entered. Then activate PWD. */
-        private void txtBoxTAN_TextChanged(object sender, EventArgs e)
+        private void txtBoxiTAN_TextChanged(object sender, EventArgs e)
         {
             // Runs on every edit, and only an exact length of five triggers the digit check, so a
             // partial entry or the six-character placeholder "(iTAN)" keeps the key box disabled.
             if (txtBoxiTAN.Text.Length == 5)
             {
-                int i = -1;
                 // TryParse serves only as a validity check; NumberStyles.None admits digits only, no
-                // sign or space. The parsed value in i is not used afterwards.
-                if (!int.TryParse(txtBoxiTAN.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out i))
+                // sign or space. The parsed value is discarded.
+                if (!int.TryParse(txtBoxiTAN.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out _))
                 {
-                    string s1 = "In dieses Feld müssen exakt 5 Ziffern eingetragen werden.";
-                    MessageBox.Show(s1, "Eingabevorprüfung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("In dieses Feld müssen exakt 5 Ziffern eingetragen werden.", "Eingabevorprüfung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     // Clearing the text raises this handler again with length 0, which takes the
                     // else branch and disables the key box.
                     txtBoxiTAN.Text = string.Empty;
@@ -161,7 +156,7 @@ namespace Utilities.Security
             // The placeholder "(SCHLÜSSEL)" has 11 characters, so the button turns on only after
             // the box has been cleared and exactly eight characters typed, which MaxLength 8 also
             // caps.
-            btnHash.Enabled = (txtBoxPWD.Text.Length == 8) ? true : false;
+            btnHash.Enabled = txtBoxPWD.Text.Length == 8;
         }
 
 
@@ -179,8 +174,7 @@ namespace Utilities.Security
                 // These length checks repeat the gating done by the TextChanged handlers, and each
                 // failure clears the offending box, whose TextChanged handler then disables the
                 // control that depends on it.
-                string s1 = "Die iTAN-Nummer besteht aus 5 Zeichen!";
-                MessageBox.Show(s1, "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Die iTAN-Nummer besteht aus 5 Zeichen!", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txtBoxiTAN.Text = string.Empty;
                 return;
             }
@@ -188,8 +182,7 @@ namespace Utilities.Security
             // Quality check for length of the key.
             if (txtBoxPWD.Text.Length != 8)
             {
-                string s1 = "Der Schlüssel besteht aus 8 Zeichen!";
-                MessageBox.Show(s1, "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Der Schlüssel besteht aus 8 Zeichen!", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txtBoxPWD.Text = string.Empty;
                 return;
             }
@@ -199,8 +192,7 @@ namespace Utilities.Security
             {
                 if (zeichen > 255)
                 {
-                    string s1 = string.Format("Das Zeichen »{0}« ist im Schlüssel nicht zulässig!", zeichen);
-                    MessageBox.Show(s1, "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(string.Format("Das Zeichen »{0}« ist im Schlüssel nicht zulässig!", zeichen), "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txtBoxPWD.Text = string.Empty;
                     return;
                 }
@@ -298,9 +290,8 @@ namespace Utilities.Security
         {
             // Only a warning is shown; the handler does not read e.Data, so it writes nothing
             // dropped into the box.
-            string s1 = "Ziehen und Ablegen sind für dieses Control nicht erlaubt." + nl +
-                        "Geben Sie den Schlüssel von Hand ein.";
-            MessageBox.Show(s1, "Drag & Drop unzulässig", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("Ziehen und Ablegen sind für dieses Control nicht erlaubt." + nl +
+                            "Geben Sie den Schlüssel von Hand ein.", "Drag & Drop unzulässig", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
 
@@ -312,9 +303,8 @@ namespace Utilities.Security
         private void txtBoxiTAN_DragDrop(object sender, DragEventArgs e)
         {
             // Same warning as for the key box; the dropped data is likewise not read.
-            string s1 = "Ziehen und Ablegen sind für dieses Control nicht erlaubt." + nl +
-                        "Geben Sie den Schlüssel von Hand ein.";
-            MessageBox.Show(s1, "Drag & Drop unzulässig", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("Ziehen und Ablegen sind für dieses Control nicht erlaubt." + nl +
+                            "Geben Sie den Schlüssel von Hand ein.", "Drag & Drop unzulässig", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
 
@@ -602,7 +592,7 @@ namespace Utilities.Security
             this.txtBoxiTAN.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.toolTip1.SetToolTip(this.txtBoxiTAN, "Tragen Sie hier die angeforderte iTAN ein.");
             this.txtBoxiTAN.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtBoxiTAN_MouseClick);
-            this.txtBoxiTAN.TextChanged += new System.EventHandler(this.txtBoxTAN_TextChanged);
+            this.txtBoxiTAN.TextChanged += new System.EventHandler(this.txtBoxiTAN_TextChanged);
             this.txtBoxiTAN.DragDrop += new System.Windows.Forms.DragEventHandler(this.txtBoxiTAN_DragDrop);
             this.txtBoxiTAN.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.txtBoxiTAN_MouseDoubleClick);
             // 
