@@ -79,8 +79,8 @@ namespace Utilities.Security.FormsPrint
             this.iOffset = 0;
             // Handlers are attached before ShowDialog, since the preview is rendered when the
             // dialog opens.
-            printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.aPD_PrintPage);
-            printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.aPD_BeginPrint);
+            printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
+            printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument_BeginPrint);
 
             printPreviewDialog.Dispose();
             printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
@@ -104,7 +104,7 @@ namespace Utilities.Security.FormsPrint
             
         }
 
-        private void aPD_BeginPrint(
+        private void printDocument_BeginPrint(
               object sender,
               System.Drawing.Printing.PrintEventArgs e)
         {
@@ -113,17 +113,17 @@ namespace Utilities.Security.FormsPrint
             iOffset = 0;
         }
 
-        private void aPD_PrintPage(
+        private void printDocument_PrintPage(
              object sender,
              System.Drawing.Printing.PrintPageEventArgs e)
         {
             #region Print Logo
 
-            float LeftLogo = e.MarginBounds.Left;
-            float TopLogo = e.MarginBounds.Top;
+            float PrintLeft = e.MarginBounds.Left;
+            float PrintTop = e.MarginBounds.Top;
 
             System.Drawing.Image Logo = Properties.Resources.bna_c_m20;
-            e.Graphics.DrawImage(Logo, LeftLogo, TopLogo);
+            e.Graphics.DrawImage(Logo, PrintLeft, PrintTop);
             Logo.Dispose();
 
             #endregion
@@ -131,18 +131,18 @@ namespace Utilities.Security.FormsPrint
             #region Header
 
             // The header goes 150 units below the logo's top edge, whatever the image's height.
-            TopLogo += 150;
+            PrintTop += 150;
 
             Font PrintFont = new Font("Arial", 14);            
             float fontHeight = PrintFont.GetHeight(e.Graphics);            
             string Header = "eCrypt Verschlüsselungsbeleg";
-            e.Graphics.DrawString(Header, PrintFont, Brushes.Black, LeftLogo, TopLogo);
+            e.Graphics.DrawString(Header, PrintFont, Brushes.Black, PrintLeft, PrintTop);
 
-            TopLogo += fontHeight + 10;
+            PrintTop += fontHeight + 10;
 
-            e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, TopLogo, e.MarginBounds.Right, TopLogo);
+            e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, PrintTop, e.MarginBounds.Right, PrintTop);
 
-            TopLogo += fontHeight + 10;
+            PrintTop += fontHeight + 10;
 
             #endregion
 
@@ -156,15 +156,15 @@ namespace Utilities.Security.FormsPrint
             // A line is drawn only if its bottom stays above the margin. For example, with a
             // bottom of 1020 and a height of 18, a line at 1000 fits (1018), but the next one at
             // 1018 (1036) does not.
-            while (TopLogo + fontHeight < e.MarginBounds.Bottom &&
+            while (PrintTop + fontHeight < e.MarginBounds.Bottom &&
                    iOffset < _lstData.Count)
             {
                 e.Graphics.DrawString
                     (_lstData[iOffset],
-                         PrintFont, Brushes.Black, LeftLogo, TopLogo);
+                         PrintFont, Brushes.Black, PrintLeft, PrintTop);
 
                 iOffset++;
-                TopLogo += fontHeight;
+                PrintTop += fontHeight;
             }
             // HasMorePages defaults to false, so an empty list yields one page with only the logo
             // and header.
